@@ -33,13 +33,12 @@ namespace N2Mplus
             try
             {
                 sw = new System.IO.StreamWriter(outputFileName);
-                line = "";
                 // An empty table still creates or overwrites the file, leaving it empty.
                 for (i = 0; i < dt.Rows.Count; i++)
                 {
                     dr = dt.Rows[i];
                     line = "";
-                    if (useAllVariables == true)
+                    if (useAllVariables)
                     {
                         for (j = 0; j < dt.Columns.Count; j++)
                         {
@@ -61,7 +60,7 @@ namespace N2Mplus
                     // Rows are separated by CR LF, and no line break follows the last row.
                     if (i != dt.Rows.Count - 1)
                     {
-                        line = line + (char)13 + (char)10;
+                        line += "\r\n";
                     }
                     sw.Write(line);
                 }
@@ -90,7 +89,7 @@ namespace N2Mplus
             if (vName.Length > 0)
             {
                 // If first char of the variable name is a digit, then delete it:
-                c = Convert.ToChar(vName.Substring(0, 1));
+                c = vName[0];
                 if ((c >= '0') && (c <= '9'))
                 {
                     // Only one leading digit is removed, so "2nd score" becomes "nd_score".
@@ -109,23 +108,23 @@ namespace N2Mplus
                     vName = vName.Replace(c.ToString(), "");
                 }
                 // delete non-digits and non-characters:
-                for (int j = 58; j < 58 + 7; j++)
+                for (int j = 58; j < 65; j++)
                 {
                     c = (char)j;
                     vName = vName.Replace(c.ToString(), "");
                 }
-                for (int j = 91; j < 91 + 4; j++)
+                for (int j = 91; j < 95; j++)
                 {
                     c = (char)j;
                     vName = vName.Replace(c.ToString(), "");
                 }
-                for (int j = 96; j < 96 + 1; j++)
+                for (int j = 96; j < 97; j++)
                 {
                     c = (char)j;
                     vName = vName.Replace(c.ToString(), "");
                 }
                 // Only codes up to 255 are removed, so characters beyond that range pass through.
-                for (int j = 123; j < 123 + (256 - 123); j++)
+                for (int j = 123; j < 256; j++)
                 {
                     c = (char)j;
                     vName = vName.Replace(c.ToString(), "");
