@@ -165,8 +165,8 @@ namespace N2Mplus
 					{
 						StringBuilder vName = new StringBuilder(65);
 						int vStrLength = -1;
-						double vValue = -1;
-						double sysMiss = 0;
+						double vHandle = -1;
+						double vNumericValue = 0;
 						StringBuilder vStringValue = new StringBuilder(256);
 						string val = "";
 
@@ -192,7 +192,7 @@ namespace N2Mplus
 						{
 							// Get variable information
 							returncode = SPSS.spssGetVarInfo(filehandle, v, vName, ref vStrLength);
-							returncode = SPSS.spssGetVarHandle(filehandle, vName.ToString(), ref vValue);
+							returncode = SPSS.spssGetVarHandle(filehandle, vName.ToString(), ref vHandle);
 							variableNames.Add(vName.ToString());
 							// The list shows the name from Tools.GetValidVariableName.
 							// variableNames keeps the raw name, and that raw name is what the
@@ -208,16 +208,15 @@ namespace N2Mplus
 								// read as text into a 256-character buffer.
 								if (vStrLength == 0)
 								{
-									returncode = SPSS.spssGetValueNumeric(filehandle, vValue, ref sysMiss);
-									val = sysMiss.ToString();
-									// Both decimal separators are checked so the system-missing
-									// value becomes an empty cell under either culture.
-									if (val == "-1.79769313486232E+308" || val == "-1,79769313486232E+308")	// Null sysmis
+									returncode = SPSS.spssGetValueNumeric(filehandle, vHandle, ref vNumericValue);
+									val = vNumericValue.ToString();
+									// The system-missing value becomes an empty cell.
+									if (vNumericValue == double.MinValue)
 										val = "";
 								}
 								else
 								{
-									returncode = SPSS.spssGetValueChar(filehandle, vValue, vStringValue, 256);
+									returncode = SPSS.spssGetValueChar(filehandle, vHandle, vStringValue, 256);
 									val = vStringValue.ToString();
 								}
 
