@@ -55,7 +55,6 @@ namespace N2Mplus
 			this.Visible = false;
 			System.Windows.Forms.Form frm = new frmSplash();
 			frm.ShowDialog(this);
-			frm = null;
 			this.Text = "N2Mplus  " + Application.ProductVersion.Substring(0, Application.ProductVersion.Length - 2);
 			this.Visible = true;
 
@@ -220,7 +219,7 @@ namespace N2Mplus
 									val = vStringValue.ToString();
 								}
 
-								dt.Rows[c][v] = val.ToString().Trim();
+								dt.Rows[c][v] = val.Trim();
 							}
 						}
 
@@ -246,11 +245,7 @@ namespace N2Mplus
 
 					break;
 				case 6:
-					MessageBox.Show("File '" + fileName + "' does not appear to be a valid SPSS file.", "N2MPlus", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-					break;
 				case 33:
-					MessageBox.Show("File '" + fileName + "' does not appear to be a valid SPSS file.", "N2MPlus", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-					break;
 				case 46:
 					MessageBox.Show("File '" + fileName + "' does not appear to be a valid SPSS file.", "N2MPlus", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 					break;
@@ -443,17 +438,14 @@ namespace N2Mplus
 		private string GetFormattedVariableNames()
 		{
 			string varNames = "NAMES ARE ";
-			int charCount;
-			int total;
+			int charCount = 60;
 
-			charCount = 60;
 			if (radioUseAllVariables.Checked)
 			{
 				for (int i = 0; i < listVariables.Items.Count; i++)
 				{
 					varNames += variableNames[i] + " ";
-					total = varNames.Length;
-					if (total > charCount && i < listVariables.Items.Count - 1)
+					if (varNames.Length > charCount && i < listVariables.Items.Count - 1)
 					{
 						varNames += "\r\n  ";
 						charCount += 60;
@@ -465,8 +457,7 @@ namespace N2Mplus
 				for (int i = 0; i < listVariables.CheckedIndices.Count; i++)
 				{
 					varNames += variableNames[listVariables.CheckedIndices[i]] + " ";
-					total = varNames.Length;
-					if (total > charCount && i < listVariables.CheckedIndices.Count - 1)
+					if (varNames.Length > charCount && i < listVariables.CheckedIndices.Count - 1)
 					{
 						varNames += "\r\n  ";
 						charCount += 60;
