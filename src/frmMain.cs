@@ -192,11 +192,10 @@ namespace N2Mplus
 							// Get variable information
 							returncode = SPSS.spssGetVarInfo(filehandle, v, vName, ref vStrLength);
 							returncode = SPSS.spssGetVarHandle(filehandle, vName.ToString(), ref vHandle);
-							variableNames.Add(vName.ToString());
-							// The list shows the name from Tools.GetValidVariableName.
-							// variableNames keeps the raw name, and that raw name is what the
-							// syntax output uses.
-							listVariables.Items.Add(Tools.GetValidVariableName((string)variableNames[v], v));
+							// The list and the syntax output both show the name from
+							// Tools.GetValidVariableName.
+							variableNames.Add(Tools.GetValidVariableName(vName.ToString(), v));
+							listVariables.Items.Add((string)variableNames[v]);
 
 							// Build array from file
 							returncode = SPSS.spssSeekNextCase(filehandle, 0);

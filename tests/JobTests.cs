@@ -115,7 +115,7 @@ namespace N2Mplus.Tests
 				string dat = Path.ChangeExtension(sav, ".dat");
 				Assert.Equal("1 3.5 4 Oslo\r\n2  5 Bergen\r\n3 -1.25 2 Troms\u00f8", File.ReadAllText(dat));
 				Assert.Equal("DATA:\r\n  FILE IS " + dat + ";\r\nVARIABLE:\r\n  MISSING ARE ALL .;\r\n" +
-					"  NAMES ARE id household_income respondent_overall_satisfaction \r\n  city;",
+					"  NAMES ARE id househol responde city;",
 					Driver.Field<TextBox>(output, "txtSyntax").Text);
 			}
 		}
