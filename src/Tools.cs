@@ -85,20 +85,7 @@ namespace N2Mplus
             // Spaces become underscores, and code 95 ('_') is left out of the removal ranges
             // below, so "average income" keeps its underscore and is cut to "average_".
             vName = vName.Replace(' ', '_');
-            #region ---------- Process Part 1 (First character) ----------
-            if (vName.Length > 0)
-            {
-                // If first char of the variable name is a digit, then delete it:
-                c = vName[0];
-                if ((c >= '0') && (c <= '9'))
-                {
-                    // Only one leading digit is removed, so "2nd score" becomes "nd_score".
-                    vName = vName.Substring(1);
-                }
-            }
-            #endregion
-
-            #region ---------- Process Part 2 (Rest of the characters) ----------
+            #region ---------- Process Part 1 (All characters) ----------
             if (vName.Length > 0)
             {
                 // delete control characters and symbols below the digits:
@@ -128,6 +115,20 @@ namespace N2Mplus
                 {
                     c = (char)j;
                     vName = vName.Replace(c.ToString(), "");
+                }
+            }
+            #endregion
+
+            #region ---------- Process Part 2 (First character) ----------
+            // Runs after the symbols are removed, so "#1st" cannot leave a leading digit.
+            if (vName.Length > 0)
+            {
+                // If first char of the variable name is a digit, then delete the leading digits:
+                c = vName[0];
+                if ((c >= '0') && (c <= '9'))
+                {
+                    // Every leading digit is removed, so "2nd score" becomes "nd_score".
+                    vName = vName.TrimStart("0123456789".ToCharArray());
                 }
             }
             #endregion

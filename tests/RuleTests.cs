@@ -14,6 +14,8 @@ namespace N2Mplus.Tests
 			Assert.Equal("nd_score", Tools.GetValidVariableName("2nd score", 0));
 			Assert.Equal("average_", Tools.GetValidVariableName(" average income ", 0));
 			Assert.Equal("pct", Tools.GetValidVariableName("%p-c.t!", 0));
+			Assert.Equal("st_score", Tools.GetValidVariableName("#1st score", 0));
+			Assert.Equal("income", Tools.GetValidVariableName("2020income", 0));
 			Assert.Equal("var3", Tools.GetValidVariableName("", 3));
 			Assert.Equal("var4", Tools.GetValidVariableName("#?", 4));
 		}
