@@ -28,7 +28,7 @@ namespace N2Mplus
         {
             DataRow dr;
             int i, j;
-            System.IO.StreamWriter sw;
+            System.IO.StreamWriter sw = null;
             string line;
             try
             {
@@ -70,7 +70,16 @@ namespace N2Mplus
             catch
             {
                 // Any failure, such as a bad path or a bad column index, is reported only as
-                // false.
+                // false. The file is closed first, so it is not left locked; a failed close
+                // is reported the same way.
+                try
+                {
+                    if (sw != null)
+                        sw.Close();
+                }
+                catch
+                {
+                }
                 return false;
             }
         }
