@@ -117,6 +117,8 @@ namespace N2Mplus
 					fileType = 1;
 				else if (info.Extension.ToUpper() == ".SAV")
 					fileType = 2;
+				else
+					return;	// Any other extension loads nothing and keeps the file already loaded.
 
 				if (fileType > 0)
 				{
